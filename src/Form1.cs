@@ -156,11 +156,11 @@ namespace Config
 						// Only the non-default value is acted on; any other text keeps what
 						// makeDefault already set.
 						if(conf[1].IndexOf("WINDOW") >= 0){
-							WindowMode.Select();
+							WindowMode.Checked = true;
 						}
 					}else if(conf[0].IndexOf("WaitVSync") >= 0){
 						if(conf[1].IndexOf("FALSE") >= 0){
-							radioButton_Timer.Select();
+							radioButton_Timer.Checked = true;
 						}
 					}else if(conf[0].IndexOf("DrawSkip") >= 0){
 						if(conf[1].IndexOf("FALSE") >= 0){
@@ -173,15 +173,16 @@ namespace Config
 					}else if(conf[0].IndexOf("BgmVolume") >= 0){
 						try{
 							int BgmVolume = int.Parse(conf[1]);
-							// The file stores volume as 0-255 and the track bars use 0-RANGE; for
-							// example 204 * 100 / 255 = 80. A value above 255 would go over the
-							// track bar Maximum and throw, and that entry is then skipped.
-							trackBar_Bgm.Value = BgmVolume * RANGE / 255;
+							// The file stores volume as 0-255 and the track bars use 0-RANGE,
+							// rounded to the nearest so that every saved value reads back the same;
+							// for example 204 gives 80 and 206 gives 81. A value above 256 would go
+							// over the track bar Maximum and throw, and that entry is then skipped.
+							trackBar_Bgm.Value = (BgmVolume * RANGE + 255 / 2) / 255;
 						}catch{}
 					}else if(conf[0].IndexOf("SeVolume") >= 0){
 						try{
 							int SeVolume = int.Parse(conf[1]);
-							trackBar_Se.Value = SeVolume * RANGE / 255;
+							trackBar_Se.Value = (SeVolume * RANGE + 255 / 2) / 255;
 						}catch{}
 					}else if(conf[0].IndexOf("KeyBoard") >= 0){
 						// キーボードの設定
@@ -219,8 +220,8 @@ namespace Config
 			makeDefault();
 		}
 		private void makeDefault(){
-			FullScreenMode.Select();
-			radioButton_VSync.Select();
+			FullScreenMode.Checked = true;
+			radioButton_VSync.Checked = true;
 			checkBox_DrawSkip.Checked = true;
 			checkBox_shadow.Checked = true;
 			// Both volumes default to 80% of RANGE, which is 80.
@@ -267,8 +268,7 @@ namespace Config
 				writer.WriteLine("WaitVSync      : " + (radioButton_Timer.Checked ? "FALSE":"TRUE"));
 				writer.WriteLine("DrawSkip       : " + (checkBox_DrawSkip.Checked ? "TRUE":"FALSE"));
 				writer.WriteLine("Shadow         : " + (checkBox_shadow.Checked ? "TRUE":"FALSE"));
-				// Inverse of the load scaling: 80 * 255 / 100 = 204. Integer division means a save
-				// then reload can drift by one step, for example 81 becomes 206 and then 80.
+				// Inverse of the load scaling: 80 * 255 / 100 = 204.
 				writer.WriteLine("BgmVolume      : " + ((int)(trackBar_Bgm.Value * 255 / RANGE)).ToString());
 				writer.WriteLine("SeVolume       : " + ((int)(trackBar_Se.Value * 255 / RANGE)).ToString());
 				writer.Write("KeyBoard      ");

@@ -15,8 +15,8 @@ public class FormTests
 		"WaitVSync      : FALSE\r\n" +
 		"DrawSkip       : FALSE\r\n" +
 		"Shadow         : FALSE\r\n" +
-		"BgmVolume      : 102\r\n" +
-		"SeVolume       : 255\r\n" +
+		"BgmVolume      : 206\r\n" +
+		"SeVolume       : 102\r\n" +
 		"KeyBoard       : 16 : 17 : 18 : 19 : 20 : 21 : 22 : 23 : 24 : 25\r\n" +
 		"GamePad        : 5 : 6 : 7 : 8 : 9 : 10 : 1 : 2 : 3 : 4\r\n";
 	static readonly string[] NonDefaultNames = {
@@ -54,10 +54,12 @@ public class FormTests
 	{
 		WorkingFolder(NonDefaultIni);
 		using(Form1 form = new Form1()){
+			Assert.True(Find<RadioButton>(form, "WindowMode").Checked);
+			Assert.True(Find<RadioButton>(form, "radioButton_Timer").Checked);
 			Assert.False(Find<CheckBox>(form, "checkBox_DrawSkip").Checked);
 			Assert.False(Find<CheckBox>(form, "checkBox_shadow").Checked);
-			Assert.Equal(40, Find<TrackBar>(form, "trackBar_Bgm").Value);
-			Assert.Equal(100, Find<TrackBar>(form, "trackBar_Se").Value);
+			Assert.Equal(81, Find<TrackBar>(form, "trackBar_Bgm").Value);
+			Assert.Equal(40, Find<TrackBar>(form, "trackBar_Se").Value);
 			Assert.Equal(NonDefaultNames, (string[])Field(form, "strKeyNameList"));
 		}
 	}
@@ -67,14 +69,32 @@ public class FormTests
 	{
 		WorkingFolder(null);
 		using(Form1 form = new Form1()){
-			Assert.True(Find<RadioButton>(form, "FullScreenMode").Checked);
-			Assert.True(Find<RadioButton>(form, "radioButton_VSync").Checked);
-			Assert.True(Find<CheckBox>(form, "checkBox_DrawSkip").Checked);
-			Assert.True(Find<CheckBox>(form, "checkBox_shadow").Checked);
-			Assert.Equal(80, Find<TrackBar>(form, "trackBar_Bgm").Value);
-			Assert.Equal(80, Find<TrackBar>(form, "trackBar_Se").Value);
-			Assert.Equal(DefaultNames, (string[])Field(form, "strKeyNameList"));
+			AssertDefaults(form);
 		}
+	}
+
+	[Fact]
+	public void DefaultButtonBringsBackTheDefaults()
+	{
+		WorkingFolder(NonDefaultIni);
+		using(Form1 form = new Form1()){
+			form.Show();
+			Find<RadioButton>(form, "WindowMode").Checked = true;
+			Find<RadioButton>(form, "radioButton_Timer").Checked = true;
+			Find<Button>(form, "button_Default").PerformClick();
+			AssertDefaults(form);
+		}
+	}
+
+	static void AssertDefaults(Form1 form)
+	{
+		Assert.True(Find<RadioButton>(form, "FullScreenMode").Checked);
+		Assert.True(Find<RadioButton>(form, "radioButton_VSync").Checked);
+		Assert.True(Find<CheckBox>(form, "checkBox_DrawSkip").Checked);
+		Assert.True(Find<CheckBox>(form, "checkBox_shadow").Checked);
+		Assert.Equal(80, Find<TrackBar>(form, "trackBar_Bgm").Value);
+		Assert.Equal(80, Find<TrackBar>(form, "trackBar_Se").Value);
+		Assert.Equal(DefaultNames, (string[])Field(form, "strKeyNameList"));
 	}
 
 	[Fact]
