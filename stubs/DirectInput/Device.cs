@@ -84,12 +84,9 @@ namespace Microsoft.DirectX.DirectInput
 			keyOfVirtualKey[Keys.Down] = Key.DownArrow;
 			keyOfVirtualKey[Keys.Left] = Key.LeftArrow;
 			keyOfVirtualKey[Keys.Right] = Key.RightArrow;
+			// The key messages tell no left from right for Shift and Control.
 			keyOfVirtualKey[Keys.ShiftKey] = Key.LeftShift;
-			keyOfVirtualKey[Keys.LShiftKey] = Key.LeftShift;
-			keyOfVirtualKey[Keys.RShiftKey] = Key.RightShift;
 			keyOfVirtualKey[Keys.ControlKey] = Key.LeftControl;
-			keyOfVirtualKey[Keys.LControlKey] = Key.LeftControl;
-			keyOfVirtualKey[Keys.RControlKey] = Key.RightControl;
 		}
 
 		public Device(Guid deviceGuid)
