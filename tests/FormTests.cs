@@ -54,12 +54,7 @@ public class FormTests
 	{
 		WorkingFolder(NonDefaultIni);
 		using(Form1 form = new Form1()){
-			Assert.True(Find<RadioButton>(form, "WindowMode").Checked);
-			Assert.True(Find<RadioButton>(form, "radioButton_Timer").Checked);
-			Assert.False(Find<CheckBox>(form, "checkBox_DrawSkip").Checked);
-			Assert.False(Find<CheckBox>(form, "checkBox_shadow").Checked);
-			Assert.Equal(81, Find<TrackBar>(form, "trackBar_Bgm").Value);
-			Assert.Equal(40, Find<TrackBar>(form, "trackBar_Se").Value);
+			AssertChoices(form, false, 81, 40);
 			Assert.Equal(NonDefaultNames, (string[])Field(form, "strKeyNameList"));
 		}
 	}
@@ -88,13 +83,21 @@ public class FormTests
 
 	static void AssertDefaults(Form1 form)
 	{
-		Assert.True(Find<RadioButton>(form, "FullScreenMode").Checked);
-		Assert.True(Find<RadioButton>(form, "radioButton_VSync").Checked);
-		Assert.True(Find<CheckBox>(form, "checkBox_DrawSkip").Checked);
-		Assert.True(Find<CheckBox>(form, "checkBox_shadow").Checked);
-		Assert.Equal(80, Find<TrackBar>(form, "trackBar_Bgm").Value);
-		Assert.Equal(80, Find<TrackBar>(form, "trackBar_Se").Value);
+		AssertChoices(form, true, 80, 80);
 		Assert.Equal(DefaultNames, (string[])Field(form, "strKeyNameList"));
+	}
+
+	// The radio buttons and checkboxes all at their defaults, or all at the other choice.
+	internal static void AssertChoices(Form1 form, bool defaults, int bgmVolume, int seVolume)
+	{
+		Assert.Equal(defaults, Find<RadioButton>(form, "FullScreenMode").Checked);
+		Assert.Equal(!defaults, Find<RadioButton>(form, "WindowMode").Checked);
+		Assert.Equal(defaults, Find<RadioButton>(form, "radioButton_VSync").Checked);
+		Assert.Equal(!defaults, Find<RadioButton>(form, "radioButton_Timer").Checked);
+		Assert.Equal(defaults, Find<CheckBox>(form, "checkBox_DrawSkip").Checked);
+		Assert.Equal(defaults, Find<CheckBox>(form, "checkBox_shadow").Checked);
+		Assert.Equal(bgmVolume, Find<TrackBar>(form, "trackBar_Bgm").Value);
+		Assert.Equal(seVolume, Find<TrackBar>(form, "trackBar_Se").Value);
 	}
 
 	[Fact]

@@ -52,12 +52,7 @@ public class SaveTests
 			"GamePad        : 5 : 6 : 7 : 8 : 9 : 10 : 1 : 2 : 3 : 4" }, File.ReadAllLines("Config.ini"));
 
 		using(Form1 form = new Form1()){
-			Assert.True(FormTests.Find<RadioButton>(form, "WindowMode").Checked);
-			Assert.True(FormTests.Find<RadioButton>(form, "radioButton_Timer").Checked);
-			Assert.False(FormTests.Find<CheckBox>(form, "checkBox_DrawSkip").Checked);
-			Assert.False(FormTests.Find<CheckBox>(form, "checkBox_shadow").Checked);
-			Assert.Equal(81, FormTests.Find<TrackBar>(form, "trackBar_Bgm").Value);
-			Assert.Equal(30, FormTests.Find<TrackBar>(form, "trackBar_Se").Value);
+			FormTests.AssertChoices(form, false, 81, 30);
 			Assert.Equal(16, ((int[])FormTests.Field(form, "keyCodeList"))[0]);
 		}
 	}

@@ -39,9 +39,7 @@ namespace Microsoft.DirectX.DirectInput
 			foreach(string path in paths){
 				DeviceInstance instance = new DeviceInstance();
 				instance.InstanceGuid = Guid.NewGuid();
-				lock(joystickPaths){
-					joystickPaths[instance.InstanceGuid] = path;
-				}
+				joystickPaths[instance.InstanceGuid] = path;
 				list.Add(instance);
 			}
 			return list;
@@ -49,9 +47,7 @@ namespace Microsoft.DirectX.DirectInput
 
 		internal static string JoystickPath(Guid instanceGuid)
 		{
-			lock(joystickPaths){
-				return joystickPaths[instanceGuid];
-			}
+			return joystickPaths[instanceGuid];
 		}
 	}
 }
