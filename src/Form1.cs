@@ -139,18 +139,22 @@ namespace Config
 				i++;
 			}
 			// 設定ファイル読み込み
+			StreamReader reader = null;
 			try{
 				// A missing or unreadable file is ignored by the outer catch, leaving the defaults
-				// from makeDefault in place.
-				StreamReader reader = new StreamReader("Config.ini");
+				// from makeDefault in place; the catch closes the file if it was opened.
+				reader = new StreamReader("Config.ini");
 				string strBuffer;
 				string[] conf;
 				while((strBuffer = reader.ReadLine())!= null)
 				{
 					// Lines are "Name : value" or, for key lines, "Name : v1 : ... : v10"; keys
 					// are matched by substring, so the order of the else-if tests matters if one
-					// name contains another.
+					// name contains another. A line without a colon is skipped.
 					conf = strBuffer.Split(new char[]{':'});
+					if(conf.Length < 2){
+						continue;
+					}
 					if(conf[0].IndexOf("Version") >= 0){
 					}else if(conf[0].IndexOf("ScreenMode") >= 0){
 						// Only the non-default value is acted on; any other text keeps what
@@ -213,6 +217,9 @@ namespace Config
 				}
 				reader.Close();
 			}catch{
+				if(reader != null){
+					reader.Close();
+				}
 			}
 		}
 		private void button_Default_Click(object sender, System.EventArgs e)
