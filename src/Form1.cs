@@ -65,7 +65,7 @@ namespace Config
 		private System.Windows.Forms.Button button_KeyConfig_Cancel;
 		private System.Windows.Forms.Panel panel_Pad_Boost;
 		private System.Windows.Forms.Panel panel_Key_Boost;
-		private System.Windows.Forms.Label label1;
+		private System.Windows.Forms.Label label_Key_Boost;
 		private int keyConfigForcus = 99;
 		private System.Windows.Forms.CheckBox checkBox_DrawSkip;
 		private string strExplanation;
@@ -403,7 +403,7 @@ namespace Config
 			panel_Explanation.Invalidate();
 		}
 
-		private void label1_MouseEnter(object sender, System.EventArgs e)
+		private void label_Key_Boost_MouseEnter(object sender, System.EventArgs e)
 		{
 			strExplanation = "加速キーです\r\nゲーム進行を2倍で進めます";
 			panel_Explanation.Invalidate();
@@ -657,7 +657,7 @@ namespace Config
 			this.groupBox_KeyConfig = new System.Windows.Forms.GroupBox();
 			this.panel_Pad_Boost = new System.Windows.Forms.Panel();
 			this.panel_Key_Boost = new System.Windows.Forms.Panel();
-			this.label1 = new System.Windows.Forms.Label();
+			this.label_Key_Boost = new System.Windows.Forms.Label();
 			this.button_KeyConfig_Cancel = new System.Windows.Forms.Button();
 			this.panel_Pad_L_Rot = new System.Windows.Forms.Panel();
 			this.panel_Key_L_Rot = new System.Windows.Forms.Panel();
@@ -883,7 +883,7 @@ namespace Config
 			// 
 			this.groupBox_KeyConfig.Controls.Add(this.panel_Pad_Boost);
 			this.groupBox_KeyConfig.Controls.Add(this.panel_Key_Boost);
-			this.groupBox_KeyConfig.Controls.Add(this.label1);
+			this.groupBox_KeyConfig.Controls.Add(this.label_Key_Boost);
 			this.groupBox_KeyConfig.Controls.Add(this.button_KeyConfig_Cancel);
 			this.groupBox_KeyConfig.Controls.Add(this.panel_Pad_L_Rot);
 			this.groupBox_KeyConfig.Controls.Add(this.panel_Key_L_Rot);
@@ -939,15 +939,15 @@ namespace Config
 			this.panel_Key_Boost.TabIndex = 9;
 			this.panel_Key_Boost.Paint += new System.Windows.Forms.PaintEventHandler(this.panel_Key_Paint);
 			// 
-			// label1
+			// label_Key_Boost
 			// 
-			this.label1.AutoSize = true;
-			this.label1.Location = new System.Drawing.Point(55, 227);
-			this.label1.Name = "label1";
-			this.label1.Size = new System.Drawing.Size(29, 12);
-			this.label1.TabIndex = 112;
-			this.label1.Text = "加速";
-			this.label1.MouseEnter += new System.EventHandler(this.label1_MouseEnter);
+			this.label_Key_Boost.AutoSize = true;
+			this.label_Key_Boost.Location = new System.Drawing.Point(55, 227);
+			this.label_Key_Boost.Name = "label_Key_Boost";
+			this.label_Key_Boost.Size = new System.Drawing.Size(29, 12);
+			this.label_Key_Boost.TabIndex = 112;
+			this.label_Key_Boost.Text = "加速";
+			this.label_Key_Boost.MouseEnter += new System.EventHandler(this.label_Key_Boost_MouseEnter);
 			// 
 			// button_KeyConfig_Cancel
 			// 
