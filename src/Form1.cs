@@ -266,7 +266,7 @@ namespace Config
 					return "Button" + (code - 4);
 			}
 		}
-		private void check_Click(object sender, System.EventArgs e)
+		private void button_Save_Click(object sender, System.EventArgs e)
 		{
 			try{
 				StreamWriter writer = new StreamWriter("Config.ini");
@@ -742,7 +742,7 @@ namespace Config
 			this.button_Save.TabIndex = 31;
 			this.button_Save.Text = "保存と終了";
 			this.button_Save.UseVisualStyleBackColor = true;
-			this.button_Save.Click += new System.EventHandler(this.check_Click);
+			this.button_Save.Click += new System.EventHandler(this.button_Save_Click);
 			this.button_Save.MouseEnter += new System.EventHandler(this.button_Save_MouseEnter);
 			// 
 			// trackBar_Bgm
