@@ -207,7 +207,7 @@ namespace Config
 						try{
 							for(int j=0;j<KEY_NUM;++j){
 								int key = int.Parse(conf[j+1]);
-								strKeyNameList[j+KEY_NUM] = getPadKayName(key);
+								strKeyNameList[j+KEY_NUM] = getPadKeyName(key);
 								panelKeyName[j+KEY_NUM].Invalidate();
 								keyCodeList[j+KEY_NUM] = key;
 							}
@@ -244,12 +244,12 @@ namespace Config
 			// ゲームパッドの設定
 			int[]deKeyPadCode = new int[]{4,1,2,3,5,6,7,8,9,10};
 			for(int j=0;j<KEY_NUM;++j){
-				strKeyNameList[j+KEY_NUM] = getPadKayName(deKeyPadCode[j]);
+				strKeyNameList[j+KEY_NUM] = getPadKeyName(deKeyPadCode[j]);
 				panelKeyName[j+KEY_NUM].Invalidate();
 				keyCodeList[j+KEY_NUM] = deKeyPadCode[j];
 			}
 		}
-		private string getPadKayName(int code){
+		private string getPadKeyName(int code){
 			switch(code){
 				case 0:
 					return "null";
@@ -510,7 +510,7 @@ namespace Config
 					i = keyConfigForcus -1;
 					keyConfigForcusSkip = false;
 				}else{
-					strKeyNameList[i] = getPadKayName(num);
+					strKeyNameList[i] = getPadKeyName(num);
 					panelKeyName[i].Invalidate();
 					keyCodeList[i] = num;
 				}
@@ -564,7 +564,7 @@ namespace Config
 					// the threshold is 20% of full travel.
 					if(Math.Abs(preInputState.X) < DEAD_ZONE){
 						// Pad codes: 1 down, 2 left, 3 right, 4 up (positive Y is down), and 5 and
-						// above for buttons, matching getPadKayName.
+						// above for buttons, matching getPadKeyName.
 						if(DEAD_ZONE < inputState.X) return 3;
 						if(-1 * DEAD_ZONE > inputState.X) return 2;
 					}
