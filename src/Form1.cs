@@ -66,14 +66,14 @@ namespace Config
 		private System.Windows.Forms.Panel panel_Pad_Boost;
 		private System.Windows.Forms.Panel panel_Key_Boost;
 		private System.Windows.Forms.Label label_Key_Boost;
-		private int keyConfigForcus = 99;
+		private int keyConfigFocus = 99;
 		private System.Windows.Forms.CheckBox checkBox_DrawSkip;
 		private string strExplanation;
 		private Microsoft.DirectX.DirectInput.Device DInKeyDev;
 		private System.Windows.Forms.CheckBox checkBox_shadow;
 		private Device[]DInPadDev;
 		private int[] buttonNum;
-		private bool keyConfigForcusSkip = false;
+		private bool keyConfigFocusSkip = false;
 		/// <summary>
 		/// 必要なデザイナ変数です。
 		/// </summary>
@@ -457,24 +457,24 @@ namespace Config
 			if(!flag){
 				button_KeyConfig_Cancel.Focus();
 			}
-			keyConfigForcusSkip = false;
+			keyConfigFocusSkip = false;
 		}
 
 		private void button_KeyConfig_Keyboard_Click(object sender, System.EventArgs e)
 		{
 			StartKeyConfig(false);
 			for(int i=0;i<KEY_NUM;++i){
-				keyConfigForcus = i;
+				keyConfigFocus = i;
 				panelKeyName[i].Invalidate();
 				strExplanation = strKeyConfig[i] + "に割り当てるキーボードの\r\nキーを押してください";
 				panel_Explanation.Invalidate();
 				Key k = getKeyInput();
-				if(keyConfigForcusSkip){
-					// A cancel sets keyConfigForcus to KEY_NUM*2, so this makes i reach KEY_NUM*2
+				if(keyConfigFocusSkip){
+					// A cancel sets keyConfigFocus to KEY_NUM*2, so this makes i reach KEY_NUM*2
 					// after the loop's ++i, ending the loop without storing the Key.Unlabeled that
 					// getKeyInput returned.
-					i = keyConfigForcus -1;
-					keyConfigForcusSkip = false;
+					i = keyConfigFocus -1;
+					keyConfigFocusSkip = false;
 				}else{
 					strKeyNameList[i] = k.ToString();
 					panelKeyName[i].Invalidate();
@@ -482,7 +482,7 @@ namespace Config
 				}
 			}
 			// Setting this past the last slot removes the highlight from every panel.
-			keyConfigForcus = KEY_NUM*2;
+			keyConfigFocus = KEY_NUM*2;
 			strExplanation = "キーボードのキー設定が完了しました";
 			panel_Explanation.Invalidate();
 			StartKeyConfig(true);
@@ -499,23 +499,23 @@ namespace Config
 			}
 			StartKeyConfig(false);
 			for(int i=KEY_NUM;i<KEY_NUM*2;++i){
-				keyConfigForcus = i;
+				keyConfigFocus = i;
 				panelKeyName[i].Invalidate();
 				strExplanation = strKeyConfig[i-KEY_NUM] + "に割り当てるゲームパッドの\r\nキーを押してください";
 				panel_Explanation.Invalidate();
 				int num = getPadInput();
-				if(keyConfigForcusSkip){
+				if(keyConfigFocusSkip){
 					// Same cancel exit as the keyboard loop: i becomes KEY_NUM*2 after ++i, and
 					// the 0 from getPadInput is not stored.
-					i = keyConfigForcus -1;
-					keyConfigForcusSkip = false;
+					i = keyConfigFocus -1;
+					keyConfigFocusSkip = false;
 				}else{
 					strKeyNameList[i] = getPadKeyName(num);
 					panelKeyName[i].Invalidate();
 					keyCodeList[i] = num;
 				}
 			}
-			keyConfigForcus = KEY_NUM*2;
+			keyConfigFocus = KEY_NUM*2;
 			strExplanation = "ゲームパッドのキー設定が完了しました";
 			panel_Explanation.Invalidate();
 			StartKeyConfig(true);
@@ -527,9 +527,9 @@ namespace Config
 			inputKey = DInKeyDev.GetPressedKeys();
 			preInputKey = DInKeyDev.GetPressedKeys();
 			// This poll loop runs on the UI thread; Application.DoEvents keeps the form painting
-			// and lets the cancel button's click set keyConfigForcusSkip. Closing the form clears
+			// and lets the cancel button's click set keyConfigFocusSkip. Closing the form clears
 			// Created and also ends the wait.
-			while(this.Created && !keyConfigForcusSkip){
+			while(this.Created && !keyConfigFocusSkip){
 				if(Environment.TickCount >= baseTime){
 					preInputKey = inputKey;
 					inputKey = DInKeyDev.GetPressedKeys();
@@ -554,7 +554,7 @@ namespace Config
 			// The starting state is taken before polling so a button already down when the wait
 			// starts does not count as a press.
 			inputState = DInPadDev[0].CurrentJoystickState;
-			while(this.Created && !keyConfigForcusSkip){
+			while(this.Created && !keyConfigFocusSkip){
 				if(Environment.TickCount >= baseTime){
 					DInPadDev[0].Poll();
 					preInputState = inputState;
@@ -594,7 +594,7 @@ namespace Config
 			// Each key panel's TabIndex doubles as its slot in strKeyNameList and keyCodeList, so
 			// a panel's TabIndex must equal its position in panelKeyName (keyboard 0-9, pad
 			// 10-19); changing a TabIndex in the designer changes which name a panel draws.
-			if(((Panel)sender).TabIndex == keyConfigForcus){
+			if(((Panel)sender).TabIndex == keyConfigFocus){
 				((Panel)sender).BackColor = SystemColors.ControlLightLight;
 			}else{
 				((Panel)sender).BackColor = SystemColors.Control;
@@ -607,10 +607,10 @@ namespace Config
 
 		private void button_KeyConfig_Cancel_Click(object sender, System.EventArgs e)
 		{
-			keyConfigForcusSkip = true;
+			keyConfigFocusSkip = true;
 			// Besides ending the wait, this value is what the assignment loops use to compute
 			// their exit index.
-			keyConfigForcus = KEY_NUM*2;
+			keyConfigFocus = KEY_NUM*2;
 		}
 
 

@@ -97,7 +97,7 @@ public class KeyConfigTests
 			});
 			writer.Start();
 			// キャンセル when the Menu slot is reached.
-			ClickWhile(form, "button_KeyConfig_Pad", tick => (int)FormTests.Field(form, "keyConfigForcus") != 16);
+			ClickWhile(form, "button_KeyConfig_Pad", tick => (int)FormTests.Field(form, "keyConfigFocus") != 16);
 			writer.Join();
 			Assert.Equal(new[]{ "↑", "↓", "←", "→", "Button8", "Button3", "↓", "←", "→", "↑" },
 				new ArraySegment<string>((string[])FormTests.Field(form, "strKeyNameList"), 10, 10));
