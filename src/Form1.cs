@@ -276,8 +276,8 @@ namespace Config
 				writer.WriteLine("DrawSkip       : " + (checkBox_DrawSkip.Checked ? "TRUE":"FALSE"));
 				writer.WriteLine("Shadow         : " + (checkBox_shadow.Checked ? "TRUE":"FALSE"));
 				// Inverse of the load scaling: 80 * 255 / 100 = 204.
-				writer.WriteLine("BgmVolume      : " + ((int)(trackBar_Bgm.Value * 255 / RANGE)).ToString());
-				writer.WriteLine("SeVolume       : " + ((int)(trackBar_Se.Value * 255 / RANGE)).ToString());
+				writer.WriteLine("BgmVolume      : " + (trackBar_Bgm.Value * 255 / RANGE).ToString());
+				writer.WriteLine("SeVolume       : " + (trackBar_Se.Value * 255 / RANGE).ToString());
 				writer.Write("KeyBoard      ");
 				for(int i=0;i<KEY_NUM;++i){
 					writer.Write(" : " + keyCodeList[i]);
